@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 
+using SyvoDex.Common;
 using SyvoDex.DataWrap;
 
 namespace SyvoDex.DataWrap
@@ -239,7 +240,7 @@ namespace SyvoDex.DataWrap
             }
 
             SQLiteParameter[] parms = new SQLiteParameter[32];
-            parms[0] = SQLite.InParam("@Callnumber", DbType.AnsiString, 10, obj.Callnumber);
+            parms[0] = SQLite.InParam("@CallNumber", DbType.AnsiString, 10, obj.Callnumber);
             parms[1] = SQLite.InParam("@SerialNum", DbType.Int32, 4, obj.Serialnum);
             parms[2] = SQLite.InParam("@TrueName", DbType.AnsiString, 10, obj.Truename);
             parms[3] = SQLite.InParam("@Gender", DbType.AnsiString, 4, obj.Gender);

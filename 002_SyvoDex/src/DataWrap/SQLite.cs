@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Configuration;
 using System.Data.SQLite;
 
@@ -41,6 +42,22 @@ namespace SyvoDex.DataWrap
                 SQLiteConnection conn = new SQLiteConnection(ConnectionString);
                 conn.Open();
                 return conn;
+            }
+        }
+
+        /// <summary>
+        /// 数据库文件不存在时,按库中的建表脚本创建
+        /// </summary>
+        public static void CreateDatabase()
+        {
+            if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + DatabasePath))
+            {
+                return;
+            }
+            using (Stream stream = typeof(SQLite).Assembly.GetManifestResourceStream("SyvoDex.Schema.sql"))
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                ExecuteNonQuery(reader.ReadToEnd());
             }
         }
         #endregion
@@ -207,8 +224,6 @@ namespace SyvoDex.DataWrap
                         adapter.SelectCommand = cmd;
                         adapter.Fill(dataSet);
                     }
-
-                    cmd.Parameters.Clear();
                 }
             }
 
