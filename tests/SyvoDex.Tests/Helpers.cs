@@ -68,6 +68,8 @@ namespace SyvoDex.Tests
     /// </summary>
     public static class Ui
     {
+        private static readonly List<IDisposable> Leftovers = new List<IDisposable>();
+
         public static void Run(Action action)
         {
             Exception error = null;
@@ -75,10 +77,13 @@ namespace SyvoDex.Tests
             {
                 try { action(); }
                 catch (Exception e) { error = e; }
-                foreach (Form form in new List<Form>(OpenForms()))
+                // closed dialogs are only hidden: dispose them here, not in Mono's finalizers at unload
+                Leftovers.AddRange(OpenForms());
+                foreach (IDisposable leftover in Leftovers)
                 {
-                    form.Dispose();
+                    leftover.Dispose();
                 }
+                Leftovers.Clear();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -109,6 +114,7 @@ namespace SyvoDex.Tests
             List<string> seen = new List<string>();
             HashSet<Form> handled = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 50 };
+            Leftovers.Add(timer);
             timer.Tick += delegate
             {
                 foreach (Form form in new List<Form>(OpenForms()))
@@ -117,6 +123,7 @@ namespace SyvoDex.Tests
                     {
                         continue;
                     }
+                    Leftovers.Add(form);
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
@@ -138,6 +145,18 @@ namespace SyvoDex.Tests
             foreach (Form form in Application.OpenForms)
             {
                 yield return form;
+            }
+        }
+
+        public static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Descendants(child))
+                {
+                    yield return inner;
+                }
             }
         }
 

@@ -197,6 +197,7 @@ namespace SyvoDex.Tests
             Assert.Equal(town.Id, DataWriter.SaveChinaArea(town).Id);
 
             Assert.Equal("某省-某市-新区", DataReader.GetRegionNiva(town.Id));
+            Assert.Equal("某省-某市", DataReader.GetRegionNiva(city.Id));
             Assert.Equal("某省-某市", DataReader.GetProAndCity(city.Id));
             Assert.Equal("新区", DataReader.GetRegionName(town.Id));
             Assert.Equal("某市;新区", DataReader.GetRegionNames(city.Id + ", " + town.Id + ",x"));

@@ -53,6 +53,8 @@ namespace SyvoDex.Tests
             AddMember("BA1AA", 1, "张三", 1);
             string title = null;
             int rows = 0;
+            bool payments = false;
+            string copy = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
             List<string> modals = null;
             Ui.Run(() =>
             {
@@ -72,7 +74,25 @@ namespace SyvoDex.Tests
                     timer.Stop();
                     title = main.Text;
                     rows = List(view).Items.Count;
-                    modals = Ui.AnswerModals(form => form.Close());
+                    Ui.Click(main, "toolStripLabel5_Click");
+                    payments = Ui.Get<PanelEx>(main, "panelEx1").Controls[0] is PaymentLog;
+                    modals = Ui.AnswerModals(form =>
+                    {
+                        // the save dialog: type the target into its file name box and press its accept button
+                        foreach (Control box in Ui.Descendants(form))
+                        {
+                            if (box is ComboBox && box.Text.StartsWith(DateTime.Now.ToString("yyyy")))
+                            {
+                                box.Text = copy;
+                            }
+                        }
+                        if (form.AcceptButton != null)
+                        {
+                            form.AcceptButton.PerformClick();
+                        }
+                        form.Close();
+                    });
+                    Ui.Click(main, "copyDatabase_Click");
                     Ui.Click(main, "toolStripLabel4_Click");
                     Ui.Click(main, "toolStripLabel3_Click");
                 };
@@ -81,7 +101,11 @@ namespace SyvoDex.Tests
             });
             Assert.Equal("某省业余无线电会员管理平台", title);
             Assert.Equal(1, rows);
-            Assert.Equal(new[] { "AboutForm" }, modals.ToArray());
+            Assert.True(payments);
+            Assert.Equal("AboutForm", modals[modals.Count - 1]);
+            // the copy is the program's database, holding its member
+            Assert.Equal(File.ReadAllBytes(AppDomain.CurrentDomain.BaseDirectory + SQLite.DatabasePath), File.ReadAllBytes(copy));
+            File.Delete(copy);
         }
 
         [Fact]
@@ -257,6 +281,177 @@ namespace SyvoDex.Tests
             Assert.Equal(0, old.Status);
             Assert.NotEqual(id, old.Id);
             Assert.Contains("[BA1AA]成功升级为[BA1ZZ]", DataReader.GetMattersLogByUid(id).Rows[0]["Content"].ToString());
+        }
+    
+        [Fact]
+        public void PaymentsOfAMemberAreListedAddedAndDeleted()
+        {
+            AddMember("BA1AA", 1, "张三", 1);
+            string member = null;
+            int left = -1;
+            Ui.Run(() =>
+            {
+                memberForm view = ShowMembers();
+                Assert.Equal("0001-01-01", Cell(view, 0, 8));
+                Select(view, "BA1AA");
+                Ui.AnswerModals(form =>
+                {
+                    member = Ui.Get<Label>(form, "memberLabel").Text;
+                    Ui.Get<NumericUpDown>(form, "amount").Value = 100;
+                    Ui.Get<DateTimePicker>(form, "paymentDay").Value = new DateTime(2026, 5, 1);
+                    Ui.Get<DateTimePicker>(form, "cutoffDay").Value = new DateTime(2027, 5, 1);
+                    Ui.Click(form, "addBtm_Click");
+                    Ui.Get<DateTimePicker>(form, "paymentDay").Value = new DateTime(2027, 5, 1);
+                    Ui.Get<DateTimePicker>(form, "cutoffDay").Value = new DateTime(2028, 5, 1);
+                    Ui.Click(form, "addBtm_Click");
+                    ListView list = Ui.Get<ListView>(form, "listView1");
+                    Assert.Equal("2028-05-01", list.Items[0].SubItems[1].Text);
+                    list.Items[0].Selected = true;
+                    Ui.Click(form, "deleteBtm_Click");
+                    left = list.Items.Count;
+                    form.Close();
+                });
+                Ui.Click(view, "Payment_Click");
+                Ui.Call(view, "BeginLoadList", 1);
+                Loaded(view);
+                Assert.Equal("2027-05-01", Cell(view, 0, 8));
+            });
+            Assert.StartsWith("会员号: 1    呼号: BA1AA    姓名: 张三", member);
+            Assert.Equal(1, left);
+            Assert.Equal(100, DataReader.GetPaymentByUid(1)[0].Amount);
+        }
+
+        [Fact]
+        public void CertificatesSetTheLevelAndPermitsAreKept()
+        {
+            AddMember("BA1AA", 1, "张三", 1);
+            List<string> seen = new List<string>();
+            Ui.Run(() =>
+            {
+                memberForm view = ShowMembers();
+                Select(view, "BA1AA");
+                Ui.AnswerModals(form =>
+                {
+                    Label member = Ui.Get<Label>(form, "memberLabel");
+                    ListView certs = Ui.Get<ListView>(form, "certList");
+                    ListView permits = Ui.Get<ListView>(form, "permitList");
+                    seen.Add(member.Text);
+                    Ui.Get<TextBox>(form, "certNumber").Text = "C-001";
+                    Ui.Get<NumericUpDown>(form, "certLevel").Value = 2;
+                    Ui.Click(form, "certAdd_Click");
+                    seen.Add(member.Text);
+                    seen.Add(certs.Items[0].Text + certs.Items[0].SubItems[3].Text);
+                    Ui.Get<TextBox>(form, "permitNumber").Text = "P-001";
+                    Ui.Click(form, "permitAdd_Click");
+                    seen.Add(permits.Items[0].Text);
+                    permits.Items[0].Selected = true;
+                    Ui.Click(form, "permitDelete_Click");
+                    seen.Add(permits.Items.Count.ToString());
+                    certs.Items[0].Selected = true;
+                    Ui.Click(form, "certDelete_Click");
+                    seen.Add(member.Text);
+                    form.Close();
+                });
+                Ui.Click(view, "证件ToolStripMenuItem_Click");
+            });
+            Assert.Equal(new[] { "呼号: BA1AA    姓名: 张三    级别: 无", "呼号: BA1AA    姓名: 张三    级别: 2级", "C-0012级", "P-001", "0", "呼号: BA1AA    姓名: 张三    级别: 无" }, seen.ToArray());
+        }
+
+        [Fact]
+        public void PaymentViewFiltersResetsPagesAndOpensTheMember()
+        {
+            AddRegion(0, "某省");
+            Regions city = AddRegion(1, "甲市");
+            Regions town = AddRegion(city.Id, "甲区");
+            Regions other = AddRegion(1, "乙市");
+            int far = DataWriter.SetMembers(new Members() { Callnumber = "BA1AB", Serialnum = 2, Truename = "李四", Provid = 1, Cityid = other.Id, Status = 1 });
+            int near = DataWriter.SetMembers(new Members() { Callnumber = "BA1AA", Serialnum = 1, Truename = "张三", Provid = 1, Cityid = city.Id, Townid = town.Id, Status = 1 });
+            for (int i = 0; i < 100; i++)
+            {
+                DataWriter.SetPaymentLogs(new PaymentLogs() { Userid = far, Amount = i, Paymentday = new DateTime(2025, 6, 1), Cutoffday = new DateTime(2026, 6, 1) });
+            }
+            DataWriter.SetPaymentLogs(new PaymentLogs() { Userid = near, Amount = 50, Paymentday = new DateTime(2026, 1, 10), Cutoffday = new DateTime(2027, 1, 10) });
+            string opened = null;
+            Ui.Run(() =>
+            {
+                PaymentLog view = new PaymentLog();
+                Ui.Host(view);
+                Ui.Pump(() => List(view).Items.Count > 0);
+                Loaded(view);
+                Assert.Equal(100, List(view).Items.Count);
+                Assert.Equal("【每页100条，第1/2页 】", Ui.Get<Label>(view, "label2").Text);
+                Assert.Equal(new[] { "1", "BA1AA", "张三", "", "某省-甲市-甲区", "2026-01-10", "2027-01-10", "50" }, Cells(List(view).Items[0]));
+                Ui.Call(view, "Next_LinkClicked", null, null);
+                Loaded(view);
+                Assert.Equal("某省-乙市", Cell(view, 0, 4));
+
+                Ui.Get<RegionComboBox>(view, "region").Values = new RegionValues() { CityID = city.Id, TownID = town.Id };
+                Ui.Get<DateTimePicker>(view, "startDate").Value = new DateTime(2026, 1, 1);
+                Ui.Get<DateTimePicker>(view, "offsetDate").Value = new DateTime(2026, 1, 31);
+                Ui.Click(view, "enterBtm_Click");
+                Loaded(view);
+                Assert.Equal("BA1AA", Cell(view, 0, 1));
+                Assert.Equal("总共有1条记录", Ui.Get<Label>(view, "label1").Text);
+
+                Ui.Click(view, "listBtm_Click");
+                Loaded(view);
+                Assert.Equal("总共有101条记录", Ui.Get<Label>(view, "label1").Text);
+                Assert.Equal(0, Ui.Get<RegionComboBox>(view, "region").Values.CityID);
+
+                List(view).Items[0].Selected = true;
+                Ui.AnswerModals(form =>
+                {
+                    opened = Ui.Get<Label>(form, "memberLabel").Text;
+                    form.Close();
+                });
+                Ui.Call(view, "listView1_MouseDoubleClick", List(view), new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            });
+            Assert.Contains("呼号: BA1AA", opened);
+        }
+
+        private static string[] Cells(ListViewItem item)
+        {
+            List<string> cells = new List<string>();
+            foreach (ListViewItem.ListViewSubItem cell in item.SubItems)
+            {
+                cells.Add(cell.Text);
+            }
+            return cells.ToArray();
+        }
+
+        [Fact]
+        public void RegionManagerAddsRenamesAndRefusesToDeleteARegionInUse()
+        {
+            List<string> modals = null;
+            Ui.Run(() =>
+            {
+                RegionManager form = new RegionManager();
+                form.Show();
+                TextBox name = Ui.Get<TextBox>(form, "nameBox");
+                TreeView tree = Ui.Get<TreeView>(form, "treeView1");
+                name.Text = "某省";
+                Ui.Click(form, "addBtm_Click");
+                name.Text = "某市";
+                Ui.Click(form, "addBtm_Click");
+                name.Text = "新市";
+                Ui.Click(form, "renameBtm_Click");
+                Assert.Equal("某省-新市", DataReader.GetRegionNiva(2));
+
+                DataWriter.SetMembers(new Members() { Callnumber = "BA1AA", Serialnum = 1, Provid = 1, Cityid = 2, Status = 1 });
+                modals = Ui.AnswerModals(dialog => dialog.Close());
+                Ui.Click(form, "deleteBtm_Click");
+                Assert.Single(tree.Nodes[0].Nodes);
+
+                DataWriter.Delete(1);
+                Ui.Click(form, "deleteBtm_Click");
+                Assert.Empty(tree.Nodes[0].Nodes);
+                Assert.Empty(DataReader.GetRegionsList(1));
+                using (RegionManager again = new RegionManager())
+                {
+                    Assert.Equal("某省", Ui.Get<TreeView>(again, "treeView1").Nodes[0].Text);
+                }
+            });
+            Assert.Equal(new[] { "[新市]还有会员或下级地区，不能删除。" }, modals.ToArray());
         }
     }
 }

@@ -552,7 +552,8 @@ namespace SyvoDex.DataWrap
                 cityStr = rd[1].ToString();
             }
             rd.Close();
-            string townStr = GetRegionName(pid);
+            //上级就是本省(城市)时不再重复省名
+            string townStr = pid == 1 ? string.Empty : GetRegionName(pid);
             if (!string.IsNullOrEmpty(townStr))
             {
                 mailStr = mailStr + "-" + townStr;
