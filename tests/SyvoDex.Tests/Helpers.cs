@@ -180,11 +180,27 @@ namespace SyvoDex.Tests
         }
 
         /// <summary>
-        /// Raises a handler that takes (sender, EventArgs.Empty).
+        /// Clicks the owner's button or menu item of that name, so its handler runs only if it is joined.
         /// </summary>
-        public static void Click(object owner, string handler)
+        public static void Click(object owner, string control)
         {
-            Call(owner, handler, owner, EventArgs.Empty);
+            object item = Get<object>(owner, control);
+            if (item is ToolStripItem)
+            {
+                ((ToolStripItem)item).PerformClick();
+            }
+            else
+            {
+                ((Button)item).PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Raises an event of the control through its own OnXxx method, as the user's action does.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
         }
     }
 }

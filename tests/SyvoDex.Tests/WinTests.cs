@@ -74,7 +74,7 @@ namespace SyvoDex.Tests
                     timer.Stop();
                     title = main.Text;
                     rows = List(view).Items.Count;
-                    Ui.Click(main, "toolStripLabel5_Click");
+                    Ui.Click(main, "tsbtm2");
                     payments = Ui.Get<PanelEx>(main, "panelEx1").Controls[0] is PaymentLog;
                     modals = Ui.AnswerModals(form =>
                     {
@@ -92,9 +92,9 @@ namespace SyvoDex.Tests
                         }
                         form.Close();
                     });
-                    Ui.Click(main, "copyDatabase_Click");
-                    Ui.Click(main, "toolStripLabel4_Click");
-                    Ui.Click(main, "toolStripLabel3_Click");
+                    Ui.Click(main, "copyDatabase");
+                    Ui.Click(main, "tsbtm4");
+                    Ui.Click(main, "tsbtm5");
                 };
                 timer.Start();
                 typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
@@ -134,7 +134,7 @@ namespace SyvoDex.Tests
                 Assert.Equal("总共有105条记录", Ui.Get<Label>(view, "label1").Text);
                 Assert.False(Ui.Get<LinkLabel>(view, "Up").Enabled);
 
-                Ui.Call(view, "Next_LinkClicked", null, null);
+                Ui.Raise(Ui.Get<LinkLabel>(view, "Next"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
                 Loaded(view);
                 Assert.Equal(5, List(view).Items.Count);
                 Assert.False(Ui.Get<LinkLabel>(view, "Next").Enabled);
@@ -144,11 +144,11 @@ namespace SyvoDex.Tests
 
                 // the first click on a column sorts it ascending, the second descending
                 ColumnClickEventArgs serial = new ColumnClickEventArgs(0);
-                Ui.Call(view, "listView1_ColumnClick", List(view), serial);
+                Ui.Raise(List(view), "OnColumnClick", serial);
                 Loaded(view);
                 Assert.Equal("100", Cell(view, 0, 0));
                 Assert.Equal("会员号▲", List(view).Columns[0].Text);
-                Ui.Call(view, "listView1_ColumnClick", List(view), serial);
+                Ui.Raise(List(view), "OnColumnClick", serial);
                 Loaded(view);
                 Assert.Equal("204", Cell(view, 0, 0));
                 Assert.Equal("会员号▼", List(view).Columns[0].Text);
@@ -168,7 +168,7 @@ namespace SyvoDex.Tests
                 Func<string, int> search = key =>
                 {
                     find.Text = key;
-                    Ui.Call(view, "quickFind_KeyDown", find, enter);
+                    Ui.Raise(find, "OnKeyDown", enter);
                     Loaded(view);
                     return List(view).Items.Count;
                 };
@@ -205,13 +205,13 @@ namespace SyvoDex.Tests
                     Ui.Get<TextBox>(form, "trueName").Text = "张三";
                     Ui.Get<TextBox>(form, "password").Text = "pw";
                     Ui.Get<RegionComboBox>(form, "region").Values = new RegionValues() { CityID = city.Id, TownID = town.Id };
-                    Ui.Click(form, "saveBtm_Click");
+                    Ui.Click(form, "saveBtm");
                     if (form.DialogResult != DialogResult.OK)
                     {
                         form.Close();
                     }
                 });
-                Ui.Click(view, "addNew_Click");
+                Ui.Click(view, "button2");
                 Loaded(view);
                 Assert.Equal("BA1AA", Cell(view, 0, 1));
                 Members saved = DataReader.GetMemberAllInfo(1);
@@ -220,7 +220,7 @@ namespace SyvoDex.Tests
                 Assert.Equal(Confuse.HexToMD5("pw"), SQLite.ExecuteScalarString("SELECT Password FROM Members WHERE ID=1"));
 
                 // the same call sign and member number again is refused and the dialog stays open
-                Ui.Click(view, "addNew_Click");
+                Ui.Click(view, "button2");
                 Assert.Equal("memberInfoDialog", modals[1]);
                 Assert.Equal("呼号[BA1AA]和会员号[7]已经存在。", modals[2]);
                 Assert.Equal(1, DataReader.GetSignCount("BA1AA"));
@@ -233,10 +233,10 @@ namespace SyvoDex.Tests
                 {
                     shown = Ui.Get<TextBox>(form, "callNumber").Text + Ui.Get<RegionComboBox>(form, "region").Values.TownName;
                     Ui.Get<TextBox>(form, "trueName").Text = "张小三";
-                    Ui.Click(form, "saveBtm_Click");
+                    Ui.Click(form, "saveBtm");
                 });
                 System.Drawing.Rectangle row = List(view).Items[0].Bounds;
-                Ui.Call(view, "listView1_MouseDoubleClick", List(view), new MouseEventArgs(MouseButtons.Left, 2, row.X + 5, row.Y + 5, 0));
+                Ui.Raise(List(view), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, row.X + 5, row.Y + 5, 0));
                 Loaded(view);
                 Assert.Equal("BA1AA某区", shown);
                 Assert.Equal("张小三", Cell(view, 0, 2));
@@ -257,22 +257,22 @@ namespace SyvoDex.Tests
                 Ui.Get<RadioButton>(view, "reserveList").Checked = true;
                 Loaded(view);
                 Select(view, "BA1AB");
-                Ui.Call(view, "contextMenuStrip1_Opening", null, new CancelEventArgs());
+                Ui.Raise(Ui.Get<ContextMenuStrip>(view, "contextMenuStrip1"), "OnOpening", new CancelEventArgs());
                 Assert.Equal("启用", update.Text);
-                Ui.Click(view, "updateMenuItem_Click");
+                Ui.Click(view, "updateMenuItem");
                 Loaded(view);
                 Assert.True(Ui.Get<RadioButton>(view, "normalList").Checked);
                 Assert.Equal(2, List(view).Items.Count);
 
                 Select(view, "BA1AA");
-                Ui.Call(view, "contextMenuStrip1_Opening", null, new CancelEventArgs());
+                Ui.Raise(Ui.Get<ContextMenuStrip>(view, "contextMenuStrip1"), "OnOpening", new CancelEventArgs());
                 Assert.Equal("升级", update.Text);
                 List<string> modals = Ui.AnswerModals(form =>
                 {
                     Ui.Get<TextBox>(form, "tarCallSign").Text = "BA1ZZ";
-                    Ui.Click(form, "enterBtm_Click");
+                    Ui.Click(form, "enterBtm");
                 });
-                Ui.Click(view, "updateMenuItem_Click");
+                Ui.Click(view, "updateMenuItem");
                 Loaded(view);
                 Assert.Equal(new[] { "PromotionDialog", "太棒了，升级成功了！" }, modals.ToArray());
             });
@@ -300,18 +300,18 @@ namespace SyvoDex.Tests
                     Ui.Get<NumericUpDown>(form, "amount").Value = 100;
                     Ui.Get<DateTimePicker>(form, "paymentDay").Value = new DateTime(2026, 5, 1);
                     Ui.Get<DateTimePicker>(form, "cutoffDay").Value = new DateTime(2027, 5, 1);
-                    Ui.Click(form, "addBtm_Click");
+                    Ui.Click(form, "addBtm");
                     Ui.Get<DateTimePicker>(form, "paymentDay").Value = new DateTime(2027, 5, 1);
                     Ui.Get<DateTimePicker>(form, "cutoffDay").Value = new DateTime(2028, 5, 1);
-                    Ui.Click(form, "addBtm_Click");
+                    Ui.Click(form, "addBtm");
                     ListView list = Ui.Get<ListView>(form, "listView1");
                     Assert.Equal("2028-05-01", list.Items[0].SubItems[1].Text);
                     list.Items[0].Selected = true;
-                    Ui.Click(form, "deleteBtm_Click");
+                    Ui.Click(form, "deleteBtm");
                     left = list.Items.Count;
                     form.Close();
                 });
-                Ui.Click(view, "Payment_Click");
+                Ui.Click(view, "PaymentMenuItem");
                 Ui.Call(view, "BeginLoadList", 1);
                 Loaded(view);
                 Assert.Equal("2027-05-01", Cell(view, 0, 8));
@@ -338,21 +338,21 @@ namespace SyvoDex.Tests
                     seen.Add(member.Text);
                     Ui.Get<TextBox>(form, "certNumber").Text = "C-001";
                     Ui.Get<NumericUpDown>(form, "certLevel").Value = 2;
-                    Ui.Click(form, "certAdd_Click");
+                    Ui.Click(form, "certAdd");
                     seen.Add(member.Text);
                     seen.Add(certs.Items[0].Text + certs.Items[0].SubItems[3].Text);
                     Ui.Get<TextBox>(form, "permitNumber").Text = "P-001";
-                    Ui.Click(form, "permitAdd_Click");
+                    Ui.Click(form, "permitAdd");
                     seen.Add(permits.Items[0].Text);
                     permits.Items[0].Selected = true;
-                    Ui.Click(form, "permitDelete_Click");
+                    Ui.Click(form, "permitDelete");
                     seen.Add(permits.Items.Count.ToString());
                     certs.Items[0].Selected = true;
-                    Ui.Click(form, "certDelete_Click");
+                    Ui.Click(form, "certDelete");
                     seen.Add(member.Text);
                     form.Close();
                 });
-                Ui.Click(view, "证件ToolStripMenuItem_Click");
+                Ui.Click(view, "证件ToolStripMenuItem");
             });
             Assert.Equal(new[] { "呼号: BA1AA    姓名: 张三    级别: 无", "呼号: BA1AA    姓名: 张三    级别: 2级", "C-0012级", "P-001", "0", "呼号: BA1AA    姓名: 张三    级别: 无" }, seen.ToArray());
         }
@@ -381,19 +381,19 @@ namespace SyvoDex.Tests
                 Assert.Equal(100, List(view).Items.Count);
                 Assert.Equal("【每页100条，第1/2页 】", Ui.Get<Label>(view, "label2").Text);
                 Assert.Equal(new[] { "1", "BA1AA", "张三", "", "某省-甲市-甲区", "2026-01-10", "2027-01-10", "50" }, Cells(List(view).Items[0]));
-                Ui.Call(view, "Next_LinkClicked", null, null);
+                Ui.Raise(Ui.Get<LinkLabel>(view, "Next"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
                 Loaded(view);
                 Assert.Equal("某省-乙市", Cell(view, 0, 4));
 
                 Ui.Get<RegionComboBox>(view, "region").Values = new RegionValues() { CityID = city.Id, TownID = town.Id };
                 Ui.Get<DateTimePicker>(view, "startDate").Value = new DateTime(2026, 1, 1);
                 Ui.Get<DateTimePicker>(view, "offsetDate").Value = new DateTime(2026, 1, 31);
-                Ui.Click(view, "enterBtm_Click");
+                Ui.Click(view, "enterBtm");
                 Loaded(view);
                 Assert.Equal("BA1AA", Cell(view, 0, 1));
                 Assert.Equal("总共有1条记录", Ui.Get<Label>(view, "label1").Text);
 
-                Ui.Click(view, "listBtm_Click");
+                Ui.Click(view, "listBtm");
                 Loaded(view);
                 Assert.Equal("总共有101条记录", Ui.Get<Label>(view, "label1").Text);
                 Assert.Equal(0, Ui.Get<RegionComboBox>(view, "region").Values.CityID);
@@ -404,7 +404,7 @@ namespace SyvoDex.Tests
                     opened = Ui.Get<Label>(form, "memberLabel").Text;
                     form.Close();
                 });
-                Ui.Call(view, "listView1_MouseDoubleClick", List(view), new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Ui.Raise(List(view), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             });
             Assert.Contains("呼号: BA1AA", opened);
         }
@@ -430,20 +430,20 @@ namespace SyvoDex.Tests
                 TextBox name = Ui.Get<TextBox>(form, "nameBox");
                 TreeView tree = Ui.Get<TreeView>(form, "treeView1");
                 name.Text = "某省";
-                Ui.Click(form, "addBtm_Click");
+                Ui.Click(form, "addBtm");
                 name.Text = "某市";
-                Ui.Click(form, "addBtm_Click");
+                Ui.Click(form, "addBtm");
                 name.Text = "新市";
-                Ui.Click(form, "renameBtm_Click");
+                Ui.Click(form, "renameBtm");
                 Assert.Equal("某省-新市", DataReader.GetRegionNiva(2));
 
                 DataWriter.SetMembers(new Members() { Callnumber = "BA1AA", Serialnum = 1, Provid = 1, Cityid = 2, Status = 1 });
                 modals = Ui.AnswerModals(dialog => dialog.Close());
-                Ui.Click(form, "deleteBtm_Click");
+                Ui.Click(form, "deleteBtm");
                 Assert.Single(tree.Nodes[0].Nodes);
 
                 DataWriter.Delete(1);
-                Ui.Click(form, "deleteBtm_Click");
+                Ui.Click(form, "deleteBtm");
                 Assert.Empty(tree.Nodes[0].Nodes);
                 Assert.Empty(DataReader.GetRegionsList(1));
                 using (RegionManager again = new RegionManager())
