@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 
-using SyvoDex.Common;
 using SyvoDex.DataWrap;
 
 namespace SyvoDex.DataWrap

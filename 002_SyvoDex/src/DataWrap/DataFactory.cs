@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using SyvoDex.DataWrap;
+using SyvoDex.Common;
 
-namespace SyvoDex.Common
+namespace SyvoDex.DataWrap
 {
     /// <summary>
     /// 实体与数据表之间的读写
