@@ -52,7 +52,7 @@ namespace SyvoDex.Win
             {
                 DataWrap.DataWriter.SetMattersLog(new DataWrap.MattersLog()
                 {
-                    Content = "恭喜，您已经在" + DateTime.Now + "由原来的[" + member.Callnumber + "]成功升级为[" + level + "]!",
+                    Content = "恭喜，您已经在" + DateTime.Now + "由原来的[" + _select.Callnumber + "]成功升级为[" + level + "]!",
                     Userid = _select.Id
                 });
                 showInfo = "太棒了，升级成功了！";

@@ -66,7 +66,7 @@ namespace SyvoDex.Win
         }
 
         /// <summary>
-        /// 未填写的日期(早于控件下限)保持控件的默认值
+        /// 未填写的日期(早于控件下限)不勾选,保存时仍为未填写
         /// </summary>
         private static void SetDate(DateTimePicker picker, DateTime value)
         {
@@ -74,6 +74,7 @@ namespace SyvoDex.Win
             {
                 picker.Value = value;
             }
+            picker.Checked = value >= picker.MinDate;
         }
 
         private void saveBtm_Click(object sender, EventArgs e)
@@ -83,7 +84,7 @@ namespace SyvoDex.Win
             this._member.Truename = this.trueName.Text.Trim();
             this._member.Gender = this.gender.Text.Trim();
             this._member.Nation = this.nation.Text.Trim();
-            this._member.Birthday = this.birthDay.Value.Date;
+            this._member.Birthday = this.birthDay.Checked ? this.birthDay.Value.Date : DateTime.MinValue;
             this._member.Birthplace = this.birthplace.Text.Trim();
             this._member.Cardid = this.cardId.Text.Trim();
             this._member.Education = this.education.Text.Trim();
@@ -103,7 +104,7 @@ namespace SyvoDex.Win
             this._member.Email = this.email.Text.Trim();
             this._member.Journal = this.journal.Text.Trim();
             this._member.Status = StatusValues[this.status.SelectedIndex];
-            this._member.Jointime = this.joinTime.Value.Date;
+            this._member.Jointime = this.joinTime.Checked ? this.joinTime.Value.Date : DateTime.MinValue;
             RegionValues area = this.region.Values;
             this._member.Provid = area.ProvinceID;
             this._member.Cityid = area.CityID;

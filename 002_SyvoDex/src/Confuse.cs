@@ -407,7 +407,7 @@ namespace SyvoDex
                 return s;
             }
             s = RemoveHtml(s);
-            byte[] bytes = System.Text.Encoding.Default.GetBytes(s);
+            byte[] bytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(s);
             if (length >= bytes.Length)
             {
                 return s;
@@ -429,7 +429,7 @@ namespace SyvoDex
                 }
             }
 
-            return System.Text.Encoding.Default.GetString(bytes, 0, n) + "...";
+            return System.Text.Encoding.GetEncoding("gb2312").GetString(bytes, 0, n) + "...";
         }
 
         /// <summary>

@@ -42,6 +42,7 @@ namespace SyvoDex.Tests
 
             Assert.Equal("abcd...", Confuse.CutString("<b>abcdefgh</b>", 4));
             Assert.Equal("abc", Confuse.CutString("abc", 4));
+            Assert.Equal("业余无...", Confuse.CutString("业余无线电俱乐部", 6));
             Assert.Equal("<p>x</p>", Confuse.safeHtml("<p>x</p><script>alert(1)</script><iframe src=a>"));
             Assert.DoesNotContain("onclick", Confuse.safeHtml("<a onclick=\"x()\">y</a>"));
             Assert.Equal("it''s", Confuse.safeValue("it's"));

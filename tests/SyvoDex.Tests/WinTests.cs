@@ -204,6 +204,8 @@ namespace SyvoDex.Tests
                     Ui.Get<NumericUpDown>(form, "serialNum").Value = 7;
                     Ui.Get<TextBox>(form, "trueName").Text = "张三";
                     Ui.Get<TextBox>(form, "password").Text = "pw";
+                    // the birthday is left unknown
+                    Ui.Get<DateTimePicker>(form, "birthDay").Checked = false;
                     Ui.Get<RegionComboBox>(form, "region").Values = new RegionValues() { CityID = city.Id, TownID = town.Id };
                     Ui.Click(form, "saveBtm");
                     if (form.DialogResult != DialogResult.OK)
@@ -240,8 +242,9 @@ namespace SyvoDex.Tests
                 Loaded(view);
                 Assert.Equal("BA1AA某区", shown);
                 Assert.Equal("张小三", Cell(view, 0, 2));
-                // an empty password field leaves the password as it was
+                // an empty password field leaves the password as it was, and an unknown birthday stays unknown
                 Assert.Equal(Confuse.HexToMD5("pw"), SQLite.ExecuteScalarString("SELECT Password FROM Members WHERE ID=1"));
+                Assert.Equal(DateTime.MinValue, DataReader.GetMemberAllInfo(1).Birthday);
             });
         }
 
@@ -267,20 +270,30 @@ namespace SyvoDex.Tests
                 Select(view, "BA1AA");
                 Ui.Raise(Ui.Get<ContextMenuStrip>(view, "contextMenuStrip1"), "OnOpening", new CancelEventArgs());
                 Assert.Equal("升级", update.Text);
+                string target = "BA1ZZ";
                 List<string> modals = Ui.AnswerModals(form =>
                 {
-                    Ui.Get<TextBox>(form, "tarCallSign").Text = "BA1ZZ";
+                    Ui.Get<TextBox>(form, "tarCallSign").Text = target;
                     Ui.Click(form, "enterBtm");
                 });
                 Ui.Click(view, "updateMenuItem");
                 Loaded(view);
                 Assert.Equal(new[] { "PromotionDialog", "太棒了，升级成功了！" }, modals.ToArray());
+                Assert.Equal("BA1ZZ", DataReader.GetMemberCalling(id));
+                Members old = DataReader.GetReserveMember("BA1AA");
+                Assert.Equal(0, old.Status);
+                Assert.NotEqual(id, old.Id);
+                Assert.Contains("[BA1AA]成功升级为[BA1ZZ]", DataReader.GetMattersLogByUid(id).Rows[0]["Content"].ToString());
+
+                // promoting to an existing reserve sign reuses that record; the log still names the old sign
+                target = "BA1AA";
+                Select(view, "BA1ZZ");
+                Ui.Raise(Ui.Get<ContextMenuStrip>(view, "contextMenuStrip1"), "OnOpening", new CancelEventArgs());
+                Ui.Click(view, "updateMenuItem");
+                Loaded(view);
+                Assert.Equal("BA1AA", DataReader.GetMemberCalling(id));
+                Assert.Contains("[BA1ZZ]成功升级为[BA1AA]", DataReader.GetMattersLogByUid(id).Rows[0]["Content"].ToString());
             });
-            Assert.Equal("BA1ZZ", DataReader.GetMemberCalling(id));
-            Members old = DataReader.GetReserveMember("BA1AA");
-            Assert.Equal(0, old.Status);
-            Assert.NotEqual(id, old.Id);
-            Assert.Contains("[BA1AA]成功升级为[BA1ZZ]", DataReader.GetMattersLogByUid(id).Rows[0]["Content"].ToString());
         }
     
         [Fact]
@@ -385,7 +398,12 @@ namespace SyvoDex.Tests
                 Loaded(view);
                 Assert.Equal("某省-乙市", Cell(view, 0, 4));
 
-                Ui.Get<RegionComboBox>(view, "region").Values = new RegionValues() { CityID = city.Id, TownID = town.Id };
+                RegionComboBox region = Ui.Get<RegionComboBox>(view, "region");
+                region.Values = new RegionValues() { CityID = city.Id, TownID = town.Id };
+                // a city added after the view exists is in the filter when it drops down, and the choice is kept
+                AddRegion(1, "丙市");
+                Ui.Raise(Ui.Get<ComboBox>(region, "city"), "OnDropDown", EventArgs.Empty);
+                Assert.True(Ui.Get<ComboBox>(region, "city").FindStringExact("丙市") > 0);
                 Ui.Get<DateTimePicker>(view, "startDate").Value = new DateTime(2026, 1, 1);
                 Ui.Get<DateTimePicker>(view, "offsetDate").Value = new DateTime(2026, 1, 31);
                 Ui.Click(view, "enterBtm");

@@ -31,6 +31,13 @@ namespace SyvoDex.Win.ICtrl
       {
         FillList(this.town, Selected(this.city).Id);
       };
+      // 展开时重新读取城市,看得到之后新增的地区,并保留当前选择
+      this.city.DropDown += delegate
+      {
+        RegionValues values = this.Values;
+        FillList(this.city, ProvinceID);
+        this.Values = values;
+      };
       FillList(this.city, ProvinceID);
     }
 
