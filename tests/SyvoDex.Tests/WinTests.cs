@@ -190,6 +190,17 @@ namespace SyvoDex.Tests
         }
 
         [Fact]
+        public void AMemberWithoutPhoneOrAddressKeepsEachValueInItsColumn()
+        {
+            DataWriter.SetMembers(new Members() { Callnumber = "BA1AA", Serialnum = 1, Truename = "张三", Status = 1 });
+            Ui.Run(() =>
+            {
+                memberForm view = ShowMembers();
+                Assert.Equal(new[] { "", "", "0001-01-01", "正常" }, new[] { Cell(view, 0, 6), Cell(view, 0, 7), Cell(view, 0, 8), Cell(view, 0, 9) });
+            });
+        }
+
+        [Fact]
         public void AddAndEditMembersRefusingADuplicate()
         {
             AddRegion(0, "某省");

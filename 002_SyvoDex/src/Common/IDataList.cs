@@ -36,11 +36,15 @@ namespace SyvoDex.Common
         }
 
         /// <summary>
-        /// 按名称(不区分大小写)给实体属性赋值,值转换为属性的类型;DBNull保留默认值
+        /// 按名称(不区分大小写)给实体属性赋值,值转换为属性的类型;DBNull时字符串属性取空串,其它保留默认值
         /// </summary>
         internal static void SetValue(object entity, string name, object value)
         {
             PropertyInfo property = GetProperty(entity.GetType(), name);
+            if (value == DBNull.Value && property != null && property.PropertyType == typeof(string))
+            {
+                value = "";
+            }
             if (property != null && property.CanWrite && value != null && value != DBNull.Value)
             {
                 property.SetValue(entity, Convert.ChangeType(value, property.PropertyType), null);
