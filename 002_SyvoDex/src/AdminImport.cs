@@ -31,8 +31,16 @@ namespace SyvoDex
         {
             get
             {
-                string value = Confuse.DESDecrypt(_value);
-                return value.Split('|');
+                try
+                {
+                    string value = Confuse.DESDecrypt(_value);
+                    return value.Split('|');
+                }
+                catch
+                {
+                    //无Cookie或Cookie无法解密时视为未登录
+                    return new string[0];
+                }
             }
         }
 
@@ -129,6 +137,10 @@ namespace SyvoDex
         {
             get
             {
+                if (!Logined)
+                {
+                    return 0;
+                }
                 return int.Parse(SplitValue[5]);
             }
         }

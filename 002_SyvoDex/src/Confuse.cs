@@ -104,7 +104,7 @@ namespace SyvoDex
             get
             {
                 Uri ur = HttpContext.Current.Request.UrlReferrer;
-                string strResult = (ur == null) ? "?" : ur.ToString();
+                string strResult = (ur == null) ? "" : ur.ToString();
                 return strResult;
             }
         }
@@ -116,7 +116,7 @@ namespace SyvoDex
             str = str.Replace("&", "&amp;");
             str = str.Replace("<", "&lt;");
             str = str.Replace(">", "&gt;");
-            str = str.Replace(" ", "&nbsp;");
+            str = str.Replace(" ", "\u00A0");
             str = str.Replace("'", "&apos;");
             str = str.Replace("\"", "&quot;");
             str = str.Replace("#", "&#35;");
@@ -205,7 +205,7 @@ namespace SyvoDex
             {
                 return s;
             }
-            return s.Replace("'", "&#34;");
+            return s.Replace("'", "&#39;");
         }
         #endregion
 
@@ -330,9 +330,10 @@ namespace SyvoDex
         {
             string prevpage = HttpContext.Current.Request.ServerVariables["HTTP_REFERER"];
             string servname = HttpContext.Current.Request.ServerVariables["SERVER_NAME"];
-            if (prevpage != null)
+            Uri uri;
+            if (prevpage != null && Uri.TryCreate(prevpage, UriKind.Absolute, out uri))
             {
-                prevpage = prevpage.Substring(7, servname.Length);
+                prevpage = uri.Host;
             }
             return prevpage != servname;
         }
@@ -347,9 +348,9 @@ namespace SyvoDex
                 return html;
             }
 
-            //去除meta、iframe、frame标签
+            //去除meta、iframe、frame、object、embed、applet、base、link标签
             Regex regex = null;
-            regex = new Regex(@"<(meta|iframe|frame)[^>]*>|</(iframe|frame|meta)>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+            regex = new Regex(@"<(meta|iframe|frame|object|embed|applet|base|link)[^>]*>|</(iframe|frame|meta|object|embed|applet)>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             html = regex.Replace(html, "");
 
             //javascript脚本
@@ -359,12 +360,12 @@ namespace SyvoDex
             html = regex.Replace(html, "<I>&#106script:</I>");
             regex = new Regex(@"js:", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             html = regex.Replace(html, "<I>&#106s:</I>");
-            //去除所有包含script代码块
-            regex = new Regex(@"<script.*[>][\s\S.]+</script>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+            //去除所有script代码块(含空的和未闭合的)
+            regex = new Regex(@"<script[\s\S]*?(</script>|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             html = regex.Replace(html, "");
 
             //去除所有js事件
-            regex = new Regex(@"(on(finish|mouse|Exit|error|click|key|load|change|focus|blur|submit))(.[^>| ]*)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+            regex = new Regex(@"\bon\w+\s*=\s*(""[^""]*""|'[^']*'|[^\s>]*)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             html = regex.Replace(html, "");
             return html;
         }
@@ -393,7 +394,7 @@ namespace SyvoDex
             text = text.Replace("<", "&lt;");
             text = text.Replace(">", "&gt;");
             text = text.Replace("\r\n", "<br />");
-            text = text.Replace("\n", "");
+            text = text.Replace("\n", "<br />");
             text = text.Replace("   ", "&nbsp;");
             return text;
         }

@@ -118,7 +118,7 @@ namespace SyvoDex
         }
         public T GetValue<T>(string key, Method method, T defaultValue)
         {
-            return ITryParse.TryParse<T>(Get(key, method, defaultValue == null ? "" : defaultValue.ToString()));
+            return ITryParse.TryParse<T>(Get(key, method, defaultValue == null ? "" : defaultValue.ToString()), defaultValue);
         }
 
         private string GetValue(string key, Method method, string defaultValue)

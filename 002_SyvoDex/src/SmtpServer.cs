@@ -93,7 +93,7 @@ namespace SyvoDex
                 client.UseDefaultCredentials = false;
                 client.Port = 25;
                 client.Credentials = new NetworkCredential(_smtp.User, _smtp.Password);//登录凭据
-                client.EnableSsl = false;
+                client.EnableSsl = true;
                 client.Send(message);
             }
             catch (Exception e)
@@ -103,6 +103,10 @@ namespace SyvoDex
             finally
             {
                 message.Dispose();
+                if (client != null)
+                {
+                    client.Dispose();
+                }
             }
         }
     }

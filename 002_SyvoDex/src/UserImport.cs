@@ -56,8 +56,16 @@ namespace SyvoDex
         {
             get
             {
-                string sValue = Confuse.DESDecrypt(_value);
-                return sValue.Split('|');
+                try
+                {
+                    string sValue = Confuse.DESDecrypt(_value);
+                    return sValue.Split('|');
+                }
+                catch
+                {
+                    //无Cookie或Cookie无法解密时视为未登录
+                    return new string[0];
+                }
             }
         }
 

@@ -39,9 +39,9 @@ namespace SyvoDex
                     random.GetBytes(buffer);
                     number = BitConverter.ToInt32(buffer, 0) & int.MaxValue;
                     if (number % 2 == 0)
-                        code = (char)(48 + (ushort)(number % 10));//48为0的ASCII,57为9的ASCII
+                        code = (char)(48 + (ushort)(number / 2 % 10));//48为0的ASCII,57为9的ASCII
                     else
-                        code = (char)(65 + (ushort)(number % 26));//65为A的ASCII,90为Z的ASCII
+                        code = (char)(65 + (ushort)(number / 2 % 26));//65为A的ASCII,90为Z的ASCII
 
                     checkCode += code.ToString();
                 }
@@ -87,13 +87,15 @@ namespace SyvoDex
 
                     y1 = random.Next(image.Height);
                     y2 = random.Next(image.Height);
-                    g.DrawLine(new Pen(Color.Silver), x1, y1, x2, y2);
+                    g.DrawLine(Pens.Silver, x1, y1, x2, y2);
                 }
                 Font font = new Font("Arial", 18, (FontStyle.Bold | FontStyle.Italic));
                 System.Drawing.Drawing2D.LinearGradientBrush brush =
                     new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height), GetRandomColor(), GetRandomColor(), 1.2f, true);
 
                 g.DrawString(checkCode, font, brush, 2, 2);
+                font.Dispose();
+                brush.Dispose();
 
                 int nx, ny;
                 for (i = 0; i < 80; i++)
@@ -103,7 +105,7 @@ namespace SyvoDex
 
                     image.SetPixel(nx, ny, Color.FromArgb(random.Next()));
                 }
-                g.DrawRectangle(new Pen(Color.Coral), 0, 0, image.Width - 1, image.Height - 1);
+                g.DrawRectangle(Pens.Coral, 0, 0, image.Width - 1, image.Height - 1);
 
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 image.Save(ms, System.Drawing.Imaging.ImageFormat.Gif);

@@ -30,6 +30,11 @@ namespace SyvoDex.Tests
             Web.Request("", null);
             Assert.False(AdminImport.Instance.Logined);
             Assert.Equal(0, AdminImport.Instance.AdminID);
+            // a cookie that is not the site's own is no login, and no error
+            Web.Request("", new HttpCookie("hamAdmin_user", "bad"));
+            Assert.False(AdminImport.Instance.IsSuper);
+            Assert.Equal(0, AdminImport.Instance.RootValue);
+            Assert.False(new AdminImport(null).Logined);
         }
 
         [Fact]
@@ -69,6 +74,8 @@ namespace SyvoDex.Tests
             Assert.Equal(1, user.UserID);
             Assert.Equal("张三", user.UserName);
             Assert.Equal("BA1AA", user.CallName);
+            Web.Request("", new HttpCookie("hamradio_user", "YmFk"));
+            Assert.False(UserImport.Instance.Logined);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Web;
 using SyvoDex.DataWrap;
 using Xunit;
 
@@ -45,10 +46,15 @@ namespace SyvoDex.Tests
             Assert.Equal("业余无...", Confuse.CutString("业余无线电俱乐部", 6));
             Assert.Equal("<p>x</p>", Confuse.safeHtml("<p>x</p><script>alert(1)</script><iframe src=a>"));
             Assert.DoesNotContain("onclick", Confuse.safeHtml("<a onclick=\"x()\">y</a>"));
+            // any event attribute, an empty script element and the tags that load other content go too
+            Assert.Equal("<p >x</p><b>y</b>", Confuse.safeHtml("<p onpointerenter=\"x(1, 2)\">x</p><script src=a.js></script><embed src=a.swf><b>y</b>"));
+            Assert.Equal("<p>z</p>", Confuse.safeHtml("<p>z</p><script src=a.js>"));
             Assert.Equal("it''s", Confuse.safeValue("it's"));
             Assert.Equal("a&lt;b&gt;", Confuse.HtmlEncode("a<b>"));
-            Assert.Equal("a<br />b", Confuse.FormatToHtml("a\r\nb"));
-            Assert.Equal("&lt;&amp;&nbsp;&quot;", Confuse.XmlEscape("<& \""));
+            Assert.Equal("a<br />b<br />c", Confuse.FormatToHtml("a\r\nb\nc"));
+            Assert.Equal("it&#39;s", Confuse.Special("it's"));
+            // the escaped text is well-formed XML, its space a non-breaking one
+            Assert.Equal("<&\u00A0\"#", new System.Xml.XmlDocument() { InnerXml = "<a>" + Confuse.XmlEscape("<& \"#") + "</a>" }.DocumentElement.InnerText);
             Assert.Equal("a\\'b", Confuse.JavaFormat("a'b"));
             Assert.Equal("√", Confuse.StatusSymbol(1));
             Assert.Contains("×", Confuse.StatusSymbol(0));
@@ -68,6 +74,7 @@ namespace SyvoDex.Tests
             Assert.Equal(42, request.GetValue<int>("id"));
             Assert.Equal(new DateTime(2024, 3, 15), request.GetValue<DateTime>("day"));
             Assert.Equal(7, request.GetValue<int>("missing", Method.All, 7));
+            Assert.Equal(7, request.GetValue<int>("flag", Method.All, 7));
             Assert.False(request.GetValue<bool>("flag"));
             Assert.Equal("it''s", request.GetSafeValue("name", null));
             Assert.Equal("50[%][_]off", request.GetSqlEscape("key"));
@@ -79,6 +86,24 @@ namespace SyvoDex.Tests
             Assert.Equal(DayOfWeek.Friday, ITryParse.TryParse<DayOfWeek>("friday"));
             Assert.Equal(3L, ITryParse.TryParse("oops", 3L));
             Assert.Equal(Guid.Empty, ITryParse.TryParse<Guid>("00000000-0000-0000-0000-000000000000"));
+        }
+
+        [Fact]
+        public void TheRefererDecidesRemoteSubmitsAndWhereAnEndedPageGoes()
+        {
+            Web.Referred("http://localhost/list.aspx");
+            Assert.False(Confuse.IsRemote());
+            Web.Referred("https://localhost/list.aspx");
+            Assert.False(Confuse.IsRemote());
+            Web.Referred("http://x/");
+            Assert.True(Confuse.IsRemote());
+            Web.Referred("http://localhost.example/list.aspx");
+            Assert.True(Confuse.IsRemote());
+
+            // with no referer an ended page goes to the site's root
+            HttpResponse response = Web.Request("", null);
+            Confuse.PageEnd("");
+            Assert.Contains("location.href='/';", response.Output.ToString());
         }
 
         [Fact]

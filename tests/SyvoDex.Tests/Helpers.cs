@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Web;
+using System.Web.Hosting;
 using System.Windows.Forms;
 using SyvoDex.DataWrap;
 using Xunit;
@@ -60,6 +61,35 @@ namespace SyvoDex.Tests
             HttpContext.Current = new HttpContext(request, response);
             ConfigSystem.SetValue(null, ClientConfig);
             return response;
+        }
+
+        /// <summary>
+        /// A request to the server "localhost" sent from the page at the given address.
+        /// </summary>
+        public static void Referred(string referrer)
+        {
+            Request("", null);
+            HttpContext.Current = new HttpContext(new ReferredRequest(referrer));
+        }
+
+        private class ReferredRequest : SimpleWorkerRequest
+        {
+            private readonly string referrer;
+
+            public ReferredRequest(string referrer) : base("default.aspx", "", new StringWriter())
+            {
+                this.referrer = referrer;
+            }
+
+            public override string GetKnownRequestHeader(int index)
+            {
+                return index == HeaderReferer ? referrer : null;
+            }
+
+            public override string GetServerName()
+            {
+                return "localhost";
+            }
         }
     }
 

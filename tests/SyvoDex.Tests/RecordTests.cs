@@ -4,7 +4,10 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Mail;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using SyvoDex.Common;
 using SyvoDex.DataWrap;
@@ -32,9 +35,20 @@ namespace SyvoDex.Tests
             Thread server = new Thread(() => received = Smtp(listener));
             server.Start();
             SendMail mail = new SendMail() { Smtp = new SmtpServer("127.0.0.1", "user", "pass"), From = new MailAddress("club@localhost"), To = new MailAddress("member@localhost") };
-            mail.Send("找回密码", "<a href=\"?key=abc123\">重设</a>");
+            // the listener's certificate is a self-signed one of the test's own
+            ServicePointManager.ServerCertificateValidationCallback = delegate { return true; };
+            try
+            {
+                mail.Send("找回密码", "<a href=\"?key=abc123\">重设</a>");
+            }
+            finally
+            {
+                ServicePointManager.ServerCertificateValidationCallback = null;
+            }
             server.Join();
             listener.Stop();
+            // the login and the mail go over TLS, started before anything else is sent
+            Assert.Matches("^EHLO [^\n]*\nSTARTTLS\n", received);
             Assert.Contains("RCPT TO:<member@localhost>", received);
             Assert.Contains("Subject:", received);
         }
@@ -42,9 +56,10 @@ namespace SyvoDex.Tests
         private static string Smtp(TcpListener listener)
         {
             using (TcpClient client = listener.AcceptTcpClient())
-            using (StreamReader reader = new StreamReader(client.GetStream()))
-            using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
             {
+                Stream stream = client.GetStream();
+                StreamReader reader = new StreamReader(stream);
+                StreamWriter writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
                 string all = "";
                 writer.WriteLine("220 localhost");
                 string line;
@@ -68,7 +83,16 @@ namespace SyvoDex.Tests
                     }
                     else if (verb == "EHLO")
                     {
-                        writer.WriteLine("250 localhost");
+                        writer.WriteLine(stream is SslStream ? "250 localhost" : "250-localhost\r\n250 STARTTLS");
+                    }
+                    else if (verb == "STARTTLS")
+                    {
+                        writer.WriteLine("220 ready");
+                        SslStream tls = new SslStream(stream);
+                        tls.AuthenticateAsServer(new X509Certificate2(AppDomain.CurrentDomain.BaseDirectory + "/localhost.pfx", "test"), false, SslProtocols.Tls | SslProtocols.Tls12, false);
+                        stream = tls;
+                        reader = new StreamReader(stream);
+                        writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
                     }
                     else if (verb == "AUTH")
                     {
@@ -120,11 +144,19 @@ namespace SyvoDex.Tests
             Assert.Equal(2, total);
             Assert.Equal("BA1AB", normal[0].Callnumber);
 
+            // the search keeps to members of the given status
             DataTable found = DataReader.GetMembersFindDataSet(0, 0, 1, 0, 0, "BA1A", "SerialNum", 1, 1, 10, ref pages, ref total).Tables[0];
-            Assert.Equal(3, total);
+            Assert.Equal(2, total);
             Assert.Equal(10, Convert.ToInt32(found.Rows[0]["SerialNum"]));
-            DataReader.GetMembersFindDataSet(0, 0, 1, 1, 1, "王五", "ID", 0, 1, 10, ref pages, ref total);
+            DataReader.GetMembersFindDataSet(0, 0, 0, 1, 1, "王五", "ID", 0, 1, 10, ref pages, ref total);
             Assert.Equal(1, total);
+            DataReader.GetMembersFindDataSet(0, 0, 1, 1, 1, "王五", "ID", 0, 1, 10, ref pages, ref total);
+            Assert.Equal(0, total);
+
+            // the count is of the rows the query gives: groups for a grouped query, over several lines
+            SQLitePaging.Pagination("SELECT [Status], count(*) FROM [Members]\nGROUP BY [Status]\nORDER BY [Status]", 1, 1, ref pages, ref total);
+            Assert.Equal(2, total);
+            Assert.Equal(2, pages);
 
             DataTable sorted = DataReader.GetMembersSortKeyDataSet(1, "SerialNum", 0, 1, 10, ref pages, ref total).Tables[0];
             Assert.Equal(30, Convert.ToInt32(sorted.Rows[0]["SerialNum"]));

@@ -899,6 +899,7 @@ namespace SyvoDex.DataWrap
             {
                 searchString += " AND [TownID]=" + townid;
             }
+            searchString += " AND [Status]=" + status;
             searchString += " ORDER BY " + QuoteName(sortkey) + " " + (mode == 0 ? "DESC" : "ASC");
             return SQLitePaging.Pagination(searchString, pageIndex, pageSize, ref pageCount, ref totalRows);
         }

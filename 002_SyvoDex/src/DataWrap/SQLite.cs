@@ -187,7 +187,16 @@ namespace SyvoDex.DataWrap
             comm.CommandText = Sql;
             comm.CommandType = CommandType.Text;
             AddParameters(comm, Params);
-            return comm.ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                return comm.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                comm.Dispose();
+                conn.Close();
+                throw;
+            }
         }
         #endregion
 

@@ -22,24 +22,24 @@ namespace SyvoDex.DataWrap
         {
 
             sqlText = sqlText.Replace(";", "");
-            sqlText += " limit {0} offset {1};";
+            sqlText += " limit ";
             pageIndex = (pageIndex <= 0) ? 1 : pageIndex;
             pageSize = (pageSize <= 0) ? 1 : pageSize;
 
             int myPageIndex = (pageSize * pageIndex) - pageSize;
 
-            string strSql = string.Format(sqlText, pageSize, myPageIndex);
+            string strSql = sqlText + pageSize + " offset " + myPageIndex + ";";
 
             DataSet ds = SQLite.ExecuteDataSet(strSql);
 
             //sql统计语法
-            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"(from.*?)(limit|order)", System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"(from.*?)(limit|order)", System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
 
             if (reg.IsMatch(sqlText))
             {
                 strSql = reg.Match(sqlText).Groups[1].Value;
 
-                strSql = string.Format("select count(*) {0}", strSql);
+                strSql = string.Format("select count(*) from (select 1 {0})", strSql);
                 totalRows = SQLite.ExecuteScalarInt(strSql);
 
                 if (totalRows > 0)
