@@ -47,7 +47,9 @@ namespace SyvoDex.Win
 
         private void toolStripLabel4_Click(object sender, EventArgs e)
         {
-            new AboutForm().ShowDialog();
+            AboutForm about = new AboutForm();
+            about.ShowDialog();
+            about.Dispose();
         }
 
         private void ShowPlugin(int index)
@@ -73,6 +75,7 @@ namespace SyvoDex.Win
         {
             RegionManager region = new RegionManager();
             region.ShowDialog();
+            region.Dispose();
         }
 
         private void tsbtm3_ButtonClick(object sender, EventArgs e)
@@ -91,13 +94,14 @@ namespace SyvoDex.Win
                 save.Filter = "SQLite文件|*.db";
                 save.AddExtension = true;
                 save.DefaultExt = ".db";
-                save.FileName = DateTime.Now.ToString("yyyyMMddhhmmss");
+                save.FileName = DateTime.Now.ToString("yyyyMMddHHmmss");
                 if (save.ShowDialog() == DialogResult.OK)
                 {
                     // Overwrite is allowed because the save dialog has already had the user
                     // confirm replacing an existing file.
                     System.IO.File.Copy(srcFileName, save.FileName, true);
                 }
+                save.Dispose();
             }
         }
     }

@@ -16,6 +16,8 @@ namespace SyvoDex.Win
     public class PaymentLog : UserControl, IPlugin
     {
         private bool isLoading;
+        // Counts the loads started, so only the newest one fills the list.
+        private int loadCount;
         //条件
         private int tid;
         private int cid;
@@ -68,6 +70,7 @@ namespace SyvoDex.Win
             {
                 PaymentDialog pd = new PaymentDialog(plv.MemberId);
                 pd.ShowDialog();
+                pd.Dispose();
             }
         }
 
@@ -97,6 +100,7 @@ namespace SyvoDex.Win
             Up.Enabled = Next.Enabled = false;
             pageUpDown.Enabled = false;
             isLoading = true;
+            int load = ++loadCount;
             progressDisk1.Visible = true;
             progressDisk1.ProgressFlash();
             // Runs on a thread-pool thread through BeginInvoke, so it must not touch controls; it
@@ -110,12 +114,15 @@ namespace SyvoDex.Win
                 int total = 0;
                 int pagecount = 0;
                 viewStack.Data = ViewConvert<PaymentLogView>.ToList(DataReader.GetPaymentDataSet(cid, tid, start, offset, index, viewStack.PageSize, ref pagecount, ref total));
+                if (index > pagecount && pagecount > 0)
+                {
+                    viewStack.Data = ViewConvert<PaymentLogView>.ToList(DataReader.GetPaymentDataSet(cid, tid, start, offset, pagecount, viewStack.PageSize, ref pagecount, ref total));
+                }
                 viewStack.PageCount = pagecount;
                 viewStack.Total = total;
 
-                // The page is clamped after the query, so an out-of-range request still fetches
-                // with the unclamped index; only the reported PageIndex is corrected. When
-                // PageCount is 0 the index ends at 1.
+                // The page is clamped after the query; an out-of-range request has been fetched
+                // again as the last page just above. When PageCount is 0 the index ends at 1.
                 if (index > viewStack.PageCount)
                 {
                     index = viewStack.PageCount;
@@ -132,17 +139,41 @@ namespace SyvoDex.Win
             // and only the control update is marshalled back.
             hander.BeginInvoke(index, (p) =>
             {
-                PageViewStack<IList<PaymentLogView>> data = hander.EndInvoke(p);
+                PageViewStack<IList<PaymentLogView>> data = null;
 
                 List<ListViewItem> dataList = new List<ListViewItem>();
-                foreach (PaymentLogView value in data.Data)
+                Exception error = null;
+                try
                 {
-                    dataList.Add(CreateViewItem(value));
+                    data = hander.EndInvoke(p);
+                    foreach (PaymentLogView value in data.Data)
+                    {
+                        dataList.Add(CreateViewItem(value));
+                    }
+                }
+                catch (Exception e)
+                {
+                    // A failed query is reported on the UI thread instead of ending the program.
+                    error = e;
                 }
                 // Control changes must happen on the UI thread; BeginInvoke queues them without
                 // blocking the worker.
                 this.listView1.BeginInvoke((Action)(() =>
                 {
+                    // A load started later has the newer filter and page: this one is stale.
+                    if (load != loadCount)
+                    {
+                        return;
+                    }
+                    if (error != null)
+                    {
+                        progressDisk1.ProgressStop();
+                        progressDisk1.Visible = false;
+                        isLoading = false;
+                        pageUpDown.Enabled = true;
+                        MessageBox.Show(this, "加载缴费记录失败: " + error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     this.listView1.Items.Clear();
                     this.listView1.Items.AddRange(dataList.ToArray());
 
@@ -153,9 +184,8 @@ namespace SyvoDex.Win
                     this.pageIndex = data.PageIndex;
                     Up.Enabled = data.PageIndex > 1;
                     Next.Enabled = data.PageIndex < data.PageCount;
-                    // With zero pages data.PageIndex is 1 but this sets pageIndex to 0;
-                    // pageUpDown's default minimum is 0, so setting Value to 0 does not throw.
-                    if (index > data.PageCount)
+                    // With zero pages data.PageIndex is 1 and pageIndex stays at 1.
+                    if (index > data.PageCount && data.PageCount > 0)
                     {
                         this.pageIndex = data.PageCount;
                     }

@@ -153,9 +153,12 @@ namespace SyvoDex.Win
                 if (string.IsNullOrEmpty(quickFindKey))
                 {
                     // An empty search falls back to the normal list through its CheckedChanged
-                    // handler. If normalList is already checked, no event fires and nothing
-                    // reloads.
-                    normalList.Checked = true;
+                    // handler. If normalList is already checked, no event fires, so the list is
+                    // switched to directly.
+                    if (normalList.Checked)
+                        SwitchListMode(1);
+                    else
+                        normalList.Checked = true;
                     return;
                 }
 
@@ -223,6 +226,7 @@ namespace SyvoDex.Win
             pageUpDown.Enabled = false;
 
             isLoading = true;
+            int load = ++loadCount;
             progressDisk1.Visible = true;
             progressDisk1.ProgressFlash();
             AsynLoader hander = LoadPage;
@@ -230,17 +234,39 @@ namespace SyvoDex.Win
             // there, and every control is touched only inside listView1.BeginInvoke.
             hander.BeginInvoke(index, delegate(IAsyncResult ar)
             {
-                SyvoDex.Common.PageViewStack<IList<Members>> data = hander.EndInvoke(ar);
+                SyvoDex.Common.PageViewStack<IList<Members>> data = null;
                 List<ListViewItem> dataList = new List<ListViewItem>();
-                foreach (Members d in data.Data)
+                Exception error = null;
+                try
                 {
-                    dataList.Add(CreateViewItem(d));
+                    data = hander.EndInvoke(ar);
+                    foreach (Members d in data.Data)
+                    {
+                        dataList.Add(CreateViewItem(d));
+                    }
+                }
+                catch (Exception e)
+                {
+                    // A failed query is reported on the UI thread instead of ending the program.
+                    error = e;
                 }
 
                 // The list is cleared and refilled in one UI-thread step, so a page never shows
                 // rows from two loads mixed together.
                 listView1.BeginInvoke((Action)(() =>
                 {
+                    // A load started later has the newer sort, filter and page: this one is stale.
+                    if (load != loadCount)
+                        return;
+                    if (error != null)
+                    {
+                        progressDisk1.ProgressStop();
+                        progressDisk1.Visible = false;
+                        isLoading = false;
+                        pageUpDown.Enabled = true;
+                        MessageBox.Show(this, "加载会员列表失败: " + error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     listView1.Items.Clear();//加载数据前，请先清空列表视图.
                     listView1.Items.AddRange(dataList.ToArray());
                     label1.Text = string.Format("总共有{0}条记录", data.Total);
@@ -250,8 +276,8 @@ namespace SyvoDex.Win
                     Next.Enabled = data.PageIndex < data.PageCount;
 
                     // This matches the clamp in LoadPage. If a request asked for page 7 and only 3
-                    // exist, the control is set back to 3.
-                    if (index > data.PageCount)
+                    // exist, the control is set back to 3; with no pages it stays at 1.
+                    if (index > data.PageCount && data.PageCount > 0)
                         pageIndex = data.PageCount;
 
                     progressDisk1.ProgressStop();
@@ -303,8 +329,10 @@ namespace SyvoDex.Win
             stack.PageCount = page;
             stack.Total = total;
 
-            // Clamp the requested page into 1..PageCount. For example, 5 with PageCount 3 becomes
-            // 3. With no results PageCount is 0, so it becomes 0 and then 1.
+            // Clamp the requested page into 1..PageCount. For example, 5 with PageCount 3 fetches
+            // page 3 instead. With no results PageCount is 0, so it becomes 0 and then 1.
+            if (index > stack.PageCount && stack.PageCount > 0)
+                return LoadPage(stack.PageCount);
             if (index > stack.PageCount)
                 index = stack.PageCount;
             if (index < 1)
@@ -332,7 +360,7 @@ namespace SyvoDex.Win
             // created.
             if (infoDia != null)
             {
-                infoDia.Close();
+                infoDia.Dispose();
             }
             infoDia = data != null ? new memberInfoDialog(data) : new memberInfoDialog();
             DialogResult result = infoDia.ShowDialog();
@@ -405,6 +433,8 @@ namespace SyvoDex.Win
         }
 
         private bool isLoading = false;
+        // Counts the loads started, so only the newest one fills the list.
+        private int loadCount = 0;
         private void updateMenuItem_Click(object sender, EventArgs arg)
         {
             Members data = this.GetSelected;
@@ -424,6 +454,7 @@ namespace SyvoDex.Win
                     {
                         BeginLoadList(pageIndex);
                     }
+                    dia.Dispose();
                 }
             }
         }
@@ -436,6 +467,7 @@ namespace SyvoDex.Win
             {
                 PaymentDialog dia=new PaymentDialog(data.Id);
                 dia.ShowDialog();
+                dia.Dispose();
             }
         }
 
@@ -447,6 +479,7 @@ namespace SyvoDex.Win
             {
                 PermitManage pm = new PermitManage(data);
                 pm.ShowDialog();
+                pm.Dispose();
             }
         }
     }

@@ -152,6 +152,29 @@ namespace SyvoDex.Tests
                 Loaded(view);
                 Assert.Equal("204", Cell(view, 0, 0));
                 Assert.Equal("会员号▼", List(view).Columns[0].Text);
+
+                // a list chosen while another still loads is the one shown, even when the older load ends last:
+                // payments of no member make each row's dues look-up slow, so the longer list takes longer
+                SQLite.ExecuteNonQuery("WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 50000) INSERT INTO [PaymentLogs]([UserID]) SELECT 0 FROM n");
+                Ui.Get<RadioButton>(view, "normalList").Checked = true;
+                Loaded(view);
+                Ui.Get<RadioButton>(view, "archiveList").Checked = true;
+                System.Threading.Thread.Sleep(100);
+                Ui.Get<RadioButton>(view, "reserveList").Checked = true;
+                Loaded(view);
+                DateTime settled = DateTime.Now.AddSeconds(2);
+                Ui.Pump(() => DateTime.Now > settled);
+                Assert.Equal("BA1AB", Cell(view, 0, 1));
+                Assert.Single(List(view).Items);
+
+                // a load whose query fails is reported and leaves the view usable
+                SQLite.ExecuteNonQuery("ALTER TABLE [Members] RENAME TO [Gone]");
+                List<string> errors = Ui.AnswerModals(form => form.Close());
+                Ui.Get<RadioButton>(view, "normalList").Checked = true;
+                Loaded(view);
+                Ui.Pump(() => errors.Count > 0);
+                Assert.StartsWith("加载会员列表失败", errors[0]);
+                Assert.True(Ui.Get<NumericUpDown>(view, "pageUpDown").Enabled);
             });
         }
 
@@ -428,12 +451,19 @@ namespace SyvoDex.Tests
                 Assert.Equal(0, Ui.Get<RegionComboBox>(view, "region").Values.CityID);
 
                 List(view).Items[0].Selected = true;
-                Ui.AnswerModals(form =>
+                List<string> modals = Ui.AnswerModals(form =>
                 {
                     opened = Ui.Get<Label>(form, "memberLabel").Text;
                     form.Close();
                 });
                 Ui.Raise(List(view), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+
+                // a load whose query fails is reported and leaves the view usable
+                SQLite.ExecuteNonQuery("ALTER TABLE [PaymentLogs] RENAME TO [Gone]");
+                Ui.Click(view, "listBtm");
+                Loaded(view);
+                Ui.Pump(() => modals.Count > 1);
+                Assert.StartsWith("加载缴费记录失败", modals[1]);
             });
             Assert.Contains("呼号: BA1AA", opened);
         }

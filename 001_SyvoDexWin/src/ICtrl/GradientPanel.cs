@@ -67,6 +67,7 @@ namespace SyvoDex.Win.ICtrl
       int layout = _GradientLayout == GradientLayout.Vertical ? 0 : 90;
       LinearGradientBrush brush = new LinearGradientBrush(rect, _StartColor, _OffsetColor, layout, true);
       e.Graphics.FillRectangle(brush, 0, 0, this.Width, this.Height);
+      brush.Dispose();
     }
   }
   /// <summary>
