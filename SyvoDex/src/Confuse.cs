@@ -289,10 +289,10 @@ namespace SyvoDex
             //开始加密
             string str = "";
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            byte[] hashPasswordForStoringInConfigFile = md5.ComputeHash(System.Text.Encoding.Default.GetBytes(s));
+            byte[] hash = md5.ComputeHash(System.Text.Encoding.Default.GetBytes(s));
             for (int i = 0; i < 16; i++)
             {
-                str += string.Format("{0:x2}", hashPasswordForStoringInConfigFile[i]);
+                str += string.Format("{0:x2}", hash[i]);
             }
 
             if (mode == 16)
@@ -416,7 +416,7 @@ namespace SyvoDex
             int n = 0;
             for (int i = 0; i < s.Length; i++)
             {
-                if (System.Convert.ToInt32(s.ToCharArray()[i]) > 255)
+                if (s[i] > 255)
                 {
                     n += 2;
                 }
@@ -472,7 +472,7 @@ namespace SyvoDex
 
                 for (int i = 0; i < 26; i++)
                 {
-                    letters.Add(new LetterIndex() { index = (i + 1), Letter = ((char)(65 + (ushort)i)).ToString() });
+                    letters.Add(new LetterIndex() { index = (i + 1), Letter = ((char)(65 + i)).ToString() });
                 }
 
 

@@ -39,9 +39,9 @@ namespace SyvoDex
                     random.GetBytes(buffer);
                     number = BitConverter.ToInt32(buffer, 0) & int.MaxValue;
                     if (number % 2 == 0)
-                        code = (char)(48 + (ushort)(number / 2 % 10));//48为0的ASCII,57为9的ASCII
+                        code = (char)(48 + number / 2 % 10);//48为0的ASCII,57为9的ASCII
                     else
-                        code = (char)(65 + (ushort)(number / 2 % 26));//65为A的ASCII,90为Z的ASCII
+                        code = (char)(65 + number / 2 % 26);//65为A的ASCII,90为Z的ASCII
 
                     checkCode += code.ToString();
                 }

@@ -486,7 +486,7 @@ namespace SyvoDex.DataWrap
         /// <returns>地区名称。</returns>
         public static string GetRegionNames(string id)
         {
-            string mailStr = "";
+            string names = "";
             List<string> ids = new List<string>();
             if (id != null)
             {
@@ -501,18 +501,18 @@ namespace SyvoDex.DataWrap
             }
             if (ids.Count == 0)
             {
-                return mailStr;
+                return names;
             }
             string queryString = "SELECT [Pid], [Name] FROM [Regions] WHERE ID in(" + string.Join(",", ids.ToArray()) + ")";
             IDataReader rd = SQLite.ExecuteReader(queryString);
             while (rd.Read())
             {
-                mailStr += (rd[1] + ";");
+                names += (rd[1] + ";");
             }
             //去掉最后一个分号
-            mailStr = mailStr.TrimEnd(';');
+            names = names.TrimEnd(';');
             rd.Close();
-            return mailStr;
+            return names;
         }
 
         /// <summary>
@@ -522,16 +522,15 @@ namespace SyvoDex.DataWrap
         /// <returns>地区名称。</returns>
         public static string GetRegionName(int id)
         {
-            string mailStr = "";
+            string name = "";
             string queryString = "SELECT [Pid], [Name] FROM [Regions] WHERE ID=" + id;
             IDataReader rd = SQLite.ExecuteReader(queryString);
             if (rd.Read())
             {
-                int pid = (int)rd[0];
-                mailStr = rd[1].ToString();
+                name = rd[1].ToString();
             }
             rd.Close();
-            return mailStr;
+            return name;
         }
 
         /// <summary>
@@ -541,28 +540,28 @@ namespace SyvoDex.DataWrap
         /// <returns>地区名称。</returns>
         public static string GetRegionNiva(int id)
         {
-            string mailStr = GetProvinceName(1);
-            string cityStr = string.Empty;
+            string result = GetProvinceName(1);
+            string name = string.Empty;
             int pid = 0;
             string queryString = "SELECT [Pid], [Name] FROM [Regions] WHERE ID=" + id;
             IDataReader rd = SQLite.ExecuteReader(queryString);
             if (rd.Read())
             {
                 pid = (int)rd[0];
-                cityStr = rd[1].ToString();
+                name = rd[1].ToString();
             }
             rd.Close();
             //上级就是本省(城市)时不再重复省名
-            string townStr = pid == 1 ? string.Empty : GetRegionName(pid);
-            if (!string.IsNullOrEmpty(townStr))
+            string parentName = pid == 1 ? string.Empty : GetRegionName(pid);
+            if (!string.IsNullOrEmpty(parentName))
             {
-                mailStr = mailStr + "-" + townStr;
+                result = result + "-" + parentName;
             }
-            if (!string.IsNullOrEmpty(cityStr))
+            if (!string.IsNullOrEmpty(name))
             {
-                mailStr = mailStr + "-" + cityStr;
+                result = result + "-" + name;
             }
-            return mailStr;
+            return result;
         }
 
         #endregion

@@ -166,19 +166,19 @@ namespace SyvoDex.DataWrap
         #region 会员会类
         public static int UpdateEmail(int uid, string email)
         {
-            string insertsql = "UPDATE [Members] SET [Email]=@Email WHERE [ID]=" + uid;
+            string sql = "UPDATE [Members] SET [Email]=@Email WHERE [ID]=" + uid;
             SQLiteParameter[] parms = new SQLiteParameter[1];
             parms[0] = SQLite.InParam("@Email", DbType.AnsiString, 200, email ?? "");
-            return SQLite.ExecuteNonQuery(insertsql, parms);
+            return SQLite.ExecuteNonQuery(sql, parms);
         }
 
 
         public static int ChangePassword(int uid, string pwd)
         {
-            string insertsql = "UPDATE [Members] SET [Password]=@Password WHERE [ID]=" + uid;
+            string sql = "UPDATE [Members] SET [Password]=@Password WHERE [ID]=" + uid;
             SQLiteParameter[] parms = new SQLiteParameter[1];
             parms[0] = SQLite.InParam("@Password", DbType.AnsiString, 100, pwd ?? "");
-            return SQLite.ExecuteNonQuery(insertsql, parms);
+            return SQLite.ExecuteNonQuery(sql, parms);
         }
 
         public static void Delete(int id)
@@ -205,16 +205,16 @@ namespace SyvoDex.DataWrap
 
         public static int UpdateCallsign(int uid, string value)
         {
-            string insertsql = "UPDATE [Members] SET [CallNumber]=@CallNumber where id=" + uid;
+            string sql = "UPDATE [Members] SET [CallNumber]=@CallNumber where id=" + uid;
             SQLiteParameter[] parms = new SQLiteParameter[1];
             parms[0] = SQLite.InParam("@CallNumber", DbType.AnsiString, 10, value.ToUpper());
-            return SQLite.ExecuteNonQuery(insertsql, parms);
+            return SQLite.ExecuteNonQuery(sql, parms);
         }
 
         public static int UpdateMemberStatus(int Id, int value)
         {
-            string insertsql = "UPDATE [Members] SET [Status]='" + value + "' where id=" + Id;
-            return SQLite.ExecuteNonQuery(insertsql);
+            string sql = "UPDATE [Members] SET [Status]='" + value + "' where id=" + Id;
+            return SQLite.ExecuteNonQuery(sql);
         }
 
         /// <summary>

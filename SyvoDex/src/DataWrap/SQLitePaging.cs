@@ -26,9 +26,9 @@ namespace SyvoDex.DataWrap
             pageIndex = (pageIndex <= 0) ? 1 : pageIndex;
             pageSize = (pageSize <= 0) ? 1 : pageSize;
 
-            int myPageIndex = (pageSize * pageIndex) - pageSize;
+            int offset = (pageSize * pageIndex) - pageSize;
 
-            string strSql = sqlText + pageSize + " offset " + myPageIndex + ";";
+            string strSql = sqlText + pageSize + " offset " + offset + ";";
 
             DataSet ds = SQLite.ExecuteDataSet(strSql);
 
