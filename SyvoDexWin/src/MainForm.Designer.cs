@@ -57,7 +57,7 @@ namespace SyvoDex.Win
             this.tsbtm1.Size = new System.Drawing.Size(48, 52);
             this.tsbtm1.Text = "会 员";
             this.tsbtm1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtm1.Click += new System.EventHandler(this.toolStripLabel1_Click);
+            this.tsbtm1.Click += new System.EventHandler(this.tsbtm1_Click);
             // 
             // tsbtm2
             // 
@@ -71,7 +71,7 @@ namespace SyvoDex.Win
             this.tsbtm2.Size = new System.Drawing.Size(48, 52);
             this.tsbtm2.Text = "缴 费";
             this.tsbtm2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtm2.Click += new System.EventHandler(this.toolStripLabel5_Click);
+            this.tsbtm2.Click += new System.EventHandler(this.tsbtm2_Click);
             // 
             // tsbtm3
             // 
@@ -110,7 +110,7 @@ namespace SyvoDex.Win
             this.tsbtm4.Size = new System.Drawing.Size(48, 52);
             this.tsbtm4.Text = "关 于";
             this.tsbtm4.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtm4.Click += new System.EventHandler(this.toolStripLabel4_Click);
+            this.tsbtm4.Click += new System.EventHandler(this.tsbtm4_Click);
             // 
             // tsbtm5
             // 
@@ -124,7 +124,7 @@ namespace SyvoDex.Win
             this.tsbtm5.Size = new System.Drawing.Size(48, 52);
             this.tsbtm5.Text = "退 出";
             this.tsbtm5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtm5.Click += new System.EventHandler(this.toolStripLabel3_Click);
+            this.tsbtm5.Click += new System.EventHandler(this.tsbtm5_Click);
             // 
             // panelEx1
             // 

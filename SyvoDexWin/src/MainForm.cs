@@ -29,23 +29,23 @@ namespace SyvoDex.Win
             this.Text = Program.ProvinceName + this.Text;
         }
 
-        private void toolStripLabel1_Click(object sender, EventArgs e)
+        private void tsbtm1_Click(object sender, EventArgs e)
         {
             ShowPlugin(0);
         }
 
-        private void toolStripLabel5_Click(object sender, EventArgs e)
+        private void tsbtm2_Click(object sender, EventArgs e)
         {
             ShowPlugin(1);
         }
 
-        private void toolStripLabel3_Click(object sender, EventArgs e)
+        private void tsbtm5_Click(object sender, EventArgs e)
         {
             Application.ExitThread();
             Application.Exit();
         }
 
-        private void toolStripLabel4_Click(object sender, EventArgs e)
+        private void tsbtm4_Click(object sender, EventArgs e)
         {
             AboutForm about = new AboutForm();
             about.ShowDialog();

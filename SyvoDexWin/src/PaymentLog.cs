@@ -236,8 +236,8 @@ namespace SyvoDex.Win
         private string GetAreaInfo(int townid, int cityid)
         {
             // A town id of 0 means no town was chosen, so the city id names the area instead.
-            int cid = townid == 0 ? cityid : townid;
-            return DataReader.GetRegionNiva(cid);
+            int id = townid == 0 ? cityid : townid;
+            return DataReader.GetRegionNiva(id);
         }
 
         private void listBtm_Click(object sender, EventArgs e)

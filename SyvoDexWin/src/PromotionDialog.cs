@@ -20,21 +20,21 @@ namespace SyvoDex.Win
 
         private void enterBtm_Click(object sender, EventArgs e)
         {
-            string level = tarCallSign.Text.Trim();
+            string callSign = tarCallSign.Text.Trim();
             // Blank or whitespace-only input returns with no message.
-            if ( string.IsNullOrEmpty( level ) )
+            if ( string.IsNullOrEmpty( callSign ) )
             {
                 return;
             }
 
-            Members member = DataReader.GetReserveMember(level);
+            Members member = DataReader.GetReserveMember(callSign);
             if (member!=null)
             {
                 // Only a reserve record with Normal status blocks the sign. A record with any
                 // other status is reused.
                 if( member.Status == (int)DataWrap.Constants.CertificateStatus.Normal)
                 {
-                    MessageBox.Show(this, "呼号[" + level + "]已经存在。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, "呼号[" + callSign + "]已经存在。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
@@ -48,11 +48,11 @@ namespace SyvoDex.Win
                 DataWrap.DataWriter.SetMembers(member);
             }
             string showInfo = "真遗憾，升级失败了！";
-            if (DataWrap.DataWriter.UpdateCallsign(this._select.Id, level) > 0)
+            if (DataWrap.DataWriter.UpdateCallsign(this._select.Id, callSign) > 0)
             {
                 DataWrap.DataWriter.SetMattersLog(new DataWrap.MattersLog()
                 {
-                    Content = "恭喜，您已经在" + DateTime.Now + "由原来的[" + _select.Callnumber + "]成功升级为[" + level + "]!",
+                    Content = "恭喜，您已经在" + DateTime.Now + "由原来的[" + _select.Callnumber + "]成功升级为[" + callSign + "]!",
                     Userid = _select.Id
                 });
                 showInfo = "太棒了，升级成功了！";

@@ -385,7 +385,7 @@ namespace SyvoDex.Win
             this.DoubleBuffered = true;
             this.Name = "memberForm";
             this.Size = new System.Drawing.Size(887, 560);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.memberForm_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             this.gradientPanel1.ResumeLayout(false);
             this.gradientPanel1.PerformLayout();

@@ -15,13 +15,13 @@ namespace SyvoDex.Win
         {
             InitializeComponent();
 
-            this.quickFind.Text = InvText;
+            this.quickFind.Text = HintText;
             this.quickFind.ForeColor = Color.Gray;
             this.quickFind.GotFocus += delegate
                 {
                     // The grey hint text is the placeholder. It is cleared only while it is still
                     // shown, so typed text survives a focus change.
-                    if (InvText == this.quickFind.Text)
+                    if (HintText == this.quickFind.Text)
                     {
                         this.quickFind.Text = string.Empty;
                         this.quickFind.ForeColor = Color.Black;
@@ -33,7 +33,7 @@ namespace SyvoDex.Win
                 if (string.IsNullOrEmpty(this.quickFind.Text.Trim()))
                 {
                     this.quickFind.ForeColor = Color.Gray;
-                    this.quickFind.Text = InvText;
+                    this.quickFind.Text = HintText;
                 }
             };
 
@@ -188,7 +188,7 @@ namespace SyvoDex.Win
         ErrorProvider ep = new ErrorProvider();
         private int Status = 1;
         private string quickFindKey = string.Empty;
-        private string InvText = "会员号/呼号/姓名";
+        private string HintText = "会员号/呼号/姓名";
 
         #region 双击打开该会员的修改界面.
         void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -207,7 +207,7 @@ namespace SyvoDex.Win
             OpenModifyDialog(null);
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void memberForm_Load(object sender, EventArgs e)
         {
             BeginLoadList(pageIndex);
         }
@@ -300,7 +300,7 @@ namespace SyvoDex.Win
             itemView.Tag = item;
             // Lets subitems carry their own style instead of the row's.
             itemView.UseItemStyleForSubItems = false;
-            itemView.SubItems.AddRange(new string[] { item.Callnumber, item.Truename, item.Gender, item.Birthday.ToString("yyyy-MM-dd"), string.IsNullOrEmpty(item.Levels)? "无" : item.Levels + "级", item.Officephone, item.Address, Blacklist(item.Id), StatusIcon(item.Status) });
+            itemView.SubItems.AddRange(new string[] { item.Callnumber, item.Truename, item.Gender, item.Birthday.ToString("yyyy-MM-dd"), string.IsNullOrEmpty(item.Levels)? "无" : item.Levels + "级", item.Officephone, item.Address, DuesDeadline(item.Id), StatusText(item.Status) });
 
             return itemView;
         }
@@ -376,7 +376,7 @@ namespace SyvoDex.Win
         /// <summary>
         /// Shows the last payment date for the member in the dues-deadline column.
         /// </summary>
-        private string Blacklist(int uid)
+        private string DuesDeadline(int uid)
         {
             DateTime date = DataReader.GetLastPaymentByUid(uid);
             return date.ToString("yyyy-MM-dd");
@@ -384,7 +384,7 @@ namespace SyvoDex.Win
         /// <summary>
         /// Maps -1, 0 and 1 to archived, reserved and normal. Any other value shows an empty cell.
         /// </summary>
-        private string StatusIcon(int value)
+        private string StatusText(int value)
         {
             string result = "";
             switch (value)
