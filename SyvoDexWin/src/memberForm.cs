@@ -43,7 +43,7 @@ namespace SyvoDex.Win
             reserveList.CheckedChanged += delegate
             {
                 if (reserveList.Checked)
-                    SwitchListMode(0);
+                    SwitchListMode((int)Constants.CertificateStatus.Appling);
             };
             archiveList.CheckedChanged += delegate
             {
@@ -53,7 +53,7 @@ namespace SyvoDex.Win
             normalList.CheckedChanged += delegate
             {
                 if (normalList.Checked)
-                    SwitchListMode(1);
+                    SwitchListMode((int)Constants.CertificateStatus.Normal);
             };
             pageUpDown.ValueChanged += new EventHandler(pageUpDown_ValueChanged);
         }
@@ -156,7 +156,7 @@ namespace SyvoDex.Win
                     // handler. If normalList is already checked, no event fires, so the list is
                     // switched to directly.
                     if (normalList.Checked)
-                        SwitchListMode(1);
+                        SwitchListMode((int)Constants.CertificateStatus.Normal);
                     else
                         normalList.Checked = true;
                     return;
@@ -186,7 +186,7 @@ namespace SyvoDex.Win
         #endregion
 
         ErrorProvider ep = new ErrorProvider();
-        private int Status = 1;
+        private int Status = (int)Constants.CertificateStatus.Normal;
         private string quickFindKey = string.Empty;
         private string HintText = "会员号/呼号/姓名";
 
@@ -392,10 +392,10 @@ namespace SyvoDex.Win
                 case -1:
                     result = "封存";
                     break;
-                case 0:
+                case (int)Constants.CertificateStatus.Appling:
                     result = "待用";
                     break;
-                case 1:
+                case (int)Constants.CertificateStatus.Normal:
                     result = "正常";
                     break;
             }
@@ -418,7 +418,7 @@ namespace SyvoDex.Win
                 return;
             }
             // Reserved members (status 0) are activated; others are promoted.
-            this.updateMenuItem.Text = tag.Status == 0 ? "启用" : "升级";
+            this.updateMenuItem.Text = tag.Status == (int)Constants.CertificateStatus.Appling ? "启用" : "升级";
         }
 
         Members GetSelected
@@ -440,9 +440,9 @@ namespace SyvoDex.Win
             Members data = this.GetSelected;
             if (data != null)
             {
-                if (data.Status == 0)
+                if (data.Status == (int)Constants.CertificateStatus.Appling)
                 {
-                    DataWriter.UpdateMemberStatus(data.Id, 1);
+                    DataWriter.UpdateMemberStatus(data.Id, (int)Constants.CertificateStatus.Normal);
                     // Activation moves the member to the normal list, so that view is selected
                     // instead of reloading the current one.
                     normalList.Checked = true;

@@ -12,7 +12,7 @@ namespace SyvoDex.Win
     public partial class memberInfoDialog : Form
     {
         //状态下拉框各项对应的状态值:正常,待用,封存
-        private static readonly int[] StatusValues = new int[] { 1, 0, -1 };
+        private static readonly int[] StatusValues = new int[] { (int)Constants.CertificateStatus.Normal, (int)Constants.CertificateStatus.Appling, -1 };
         private Members _member;
 
         /// <summary>

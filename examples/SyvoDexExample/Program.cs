@@ -20,7 +20,7 @@ namespace SyvoDexExample
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
 
-            Members member = new Members() { Callnumber = "BA1ABC", Serialnum = 1001, Truename = "张三", Status = 1, Password = "73" };
+            Members member = new Members() { Callnumber = "BA1ABC", Serialnum = 1001, Truename = "张三", Status = (int)Constants.CertificateStatus.Normal, Password = "73" };
             if (DataWriter.SetMembers(member) == -2)
             {
                 Console.WriteLine("会员 BA1ABC 已经注册过");
