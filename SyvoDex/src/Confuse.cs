@@ -79,18 +79,18 @@ namespace SyvoDex
             // 设置编码格式
             response.AddHeader("Content-Type", "text/html; charset=UTF-8");
 
-            StringBuilder jsonBuilder = new StringBuilder();
+            StringBuilder scriptBuilder = new StringBuilder();
 
-            jsonBuilder.Append("<script type=\"text/javascript\">\r\n");
+            scriptBuilder.Append("<script type=\"text/javascript\">\r\n");
 
             if (!String.IsNullOrEmpty(msg))
             {
-                jsonBuilder.Append("alert('" + msg + "');");
+                scriptBuilder.Append("alert('" + msg + "');");
             }
 
-            jsonBuilder.Append("location.href='" + (string.IsNullOrEmpty(url) ? string.IsNullOrEmpty(Referrer) ? "/" : Referrer : url) + "';");
-            jsonBuilder.Append("</script>");
-            response.Write(jsonBuilder.ToString());
+            scriptBuilder.Append("location.href='" + (string.IsNullOrEmpty(url) ? string.IsNullOrEmpty(Referrer) ? "/" : Referrer : url) + "';");
+            scriptBuilder.Append("</script>");
+            response.Write(scriptBuilder.ToString());
             response.End();
         }
         #endregion

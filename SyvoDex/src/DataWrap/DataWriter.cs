@@ -36,11 +36,11 @@ namespace SyvoDex.DataWrap
             parms[3] = SQLite.InParam("@CutoffDay", DbType.DateTime, 8, obj.Cutoffday);
             parms[4] = SQLite.InParam("@Level", DbType.Int32, 4, obj.Level);
 
-            int retid = SQLite.ExecuteNonQuery(insertsql, parms);
+            int rows = SQLite.ExecuteNonQuery(insertsql, parms);
 
             string sql = "UPDATE [Members] SET Levels=(select Level from [Certificates] where UserID={0} order by [Level] asc limit 0, 1)  where ID={0};";
             SQLite.ExecuteNonQuery(string.Format(sql, obj.Userid));
-            return retid;
+            return rows;
         }
 
         public static void CertificateDelete(int id, int uid)
