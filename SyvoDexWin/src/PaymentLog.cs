@@ -184,11 +184,6 @@ namespace SyvoDex.Win
                     this.pageIndex = data.PageIndex;
                     Up.Enabled = data.PageIndex > 1;
                     Next.Enabled = data.PageIndex < data.PageCount;
-                    // With zero pages data.PageIndex is 1 and pageIndex stays at 1.
-                    if (index > data.PageCount && data.PageCount > 0)
-                    {
-                        this.pageIndex = data.PageCount;
-                    }
                     progressDisk1.ProgressStop();
                     progressDisk1.Visible = false;
                     isLoading = false;
